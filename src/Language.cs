@@ -127,7 +127,7 @@ namespace KWL_45_BEU
 
                     // ParamID 3 takes the V3 texts and every other value takes V2. At this point
                     // both sets still hold the identical German defaults.
-                    if (HWND.ParamID == 3)
+                    if (HWND.get_ParamID() == 3)
                     {
                         _LanguageSet.Zulufteinstellungen_Text = _LanguageSet.Zulufteinstellungen_Text_V3;
                         _LanguageSet.Zulufteinstellungen_Zuluft_Text = _LanguageSet.Zulufteinstellungen_Zuluft_Text_V3;
@@ -216,7 +216,7 @@ namespace KWL_45_BEU
                 // This picks V2 only for ParamID 2 and V3 for every other value. Language_Init
                 // instead picks V3 only for 3. For ParamID values other than 2 and 3 the two
                 // methods show different texts.
-                if (HWND.ParamID == 2)
+                if (HWND.get_ParamID() == 2)
                 {
                     _LanguageSet.Zulufteinstellungen_Text = _LanguageSet.Zulufteinstellungen_Text_V2;
                     _LanguageSet.Zulufteinstellungen_Zuluft_Text = _LanguageSet.Zulufteinstellungen_Zuluft_Text_V2;

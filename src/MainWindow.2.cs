@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
-using USB_Test;
 
 namespace KWL_45_BEU
 {
@@ -66,16 +65,12 @@ namespace KWL_45_BEU
         private delegate void Toggle_Edit_Enabled_Callback();
         private delegate void Update_Progress_Callback(double value);
         private delegate void GUI_Toggle_Callback();
-        private delegate void GUI_Update_Callback(bool factoryReset);
         /// <summary>
         /// The flag is passed through to choose whether the dynamic table gets updated.
         /// </summary>
         private delegate void Parameter_Update_Callback(bool DynamicTable);
-        private delegate void PIN_Toggle_Callback();
         private delegate void UpdateLanguageDynamics_Callback();
         private delegate void Sprachauswahl_Box_Update_Callback(List<ComboBoxItem> list);
-        private delegate void Update_Boundries_Callback();
         private delegate void Factory_Update_Callback();
-        private delegate void Buttons_Toggle_Callback();
     }
 }

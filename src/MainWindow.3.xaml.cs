@@ -5,20 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Resources;
 using System.Threading;
 
-using CM_Library;
-using CM_Library.Controller;
-using CM_Library.Controller.Enumerations;
-using CM_Library.Controller.Modbus;
-using CM_Library.Controller.Modbus.Wrappers;
-using CM_Library.Drive;
-using CM_Library.Exceptions;
-using CM_Library.Renneren.Renneren_EcoVent_Verso;
-using CM_Library.Renneren.Renneren_EcoVent_Verso.Cas;
-using CM_Library.Renneren.Renneren_EcoVent_Verso.Enumerations;
-using CM_Library.Renneren.Renneren_EcoVent_Verso.Wrappers;
-using CM_Library.Renneren;
-using CM_Library.Renneren.Wrappers;
-using CM_Library.IO;
 
 namespace KWL_45_BEU
 {
@@ -156,7 +142,7 @@ namespace KWL_45_BEU
 								// PARAM_ID 2 stores P102 as a single choice from 0 to 3, shown as
 								// one radio button. Any other PARAM_ID treats it as a bit mask,
 								// where each bit drives its own checkbox.
-								if (this.PARAM_ID == 2) {
+								if (PARAM_ID == 2) {
 									
 									// Gleiches Verhalten wie für das Kunden-Menü
 									if (parameter_interator.Wert == 0)
@@ -534,7 +520,7 @@ namespace KWL_45_BEU
 									this.P040_12.IsChecked = true;
 								break;
 							case "P102":
-								if (this.PARAM_ID == 2) {
+								if (PARAM_ID == 2) {
 									if (parameter_interator.Wert == 0)
 										this.P102_Aktiv.IsChecked = true;
 									if (parameter_interator.Wert == 1)
@@ -724,7 +710,7 @@ namespace KWL_45_BEU
 									this.P040_12_Service.IsChecked = true;
 								break;
 							case "P102":
-								if (this.PARAM_ID == 2) {
+								if (PARAM_ID == 2) {
 									// Gleiches Verhalten wie für das Kunden-Menü
 									if (parameter_interator.Factory == 0)
 										this.P102_Aktiv_Service.IsChecked = true;
@@ -1082,7 +1068,7 @@ namespace KWL_45_BEU
 							case "P102":
 								// Same PARAM_ID switch between a single choice and a bit mask as
 								// on the service page.
-								if (this.PARAM_ID == 2) {
+								if (PARAM_ID == 2) {
 									if (parameter_interator.Factory == 0)
 										this.P102_Aktiv.IsChecked = true;
 									if (parameter_interator.Factory == 1)

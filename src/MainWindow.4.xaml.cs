@@ -1,6 +1,5 @@
 using CM_AUX;
 using CM_USB;
-using CM_USB.Properties;
 using System;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
@@ -226,7 +225,7 @@ namespace KWL_45_BEU
                                     // With p.Wert just set to 0, the pre-increment leaves it at 1.
                                     // The assignment stores that same 1.
                                     if ((bool)PAR_SCHLUMMER_PARTY_AKTIV_0_Service.IsChecked) p.Wert = ++p.Wert;
-                                    if ((bool)PAR_SCHLUMMER_PARTY_AKTIV_1_Service.IsChecked) p.Wert = p.Wert + 2;
+                                    if ((bool)PAR_SCHLUMMER_PARTY_AKTIV_1_Service.IsChecked) p.Wert += 2;
 
                                     break;
                                 }
@@ -681,7 +680,7 @@ namespace KWL_45_BEU
                                     // the second adds 2, and both give 3.
                                     p.Wert = 0;
                                     if ((bool)PAR_SCHLUMMER_PARTY_AKTIV_0.IsChecked) p.Wert = ++p.Wert;
-                                    if ((bool)PAR_SCHLUMMER_PARTY_AKTIV_1.IsChecked) p.Wert = p.Wert + 2;
+                                    if ((bool)PAR_SCHLUMMER_PARTY_AKTIV_1.IsChecked) p.Wert += 2;
 
                                     break;
                                 }

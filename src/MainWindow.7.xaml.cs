@@ -4,10 +4,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 
-// CMFunctionLib
-using CMFunctionLib;
-// CM_USB
-using CMCore20;
 using System.Runtime.CompilerServices;
 
 namespace KWL_45_BEU
@@ -59,7 +55,7 @@ namespace KWL_45_BEU
                     // P008_Abluft is unlocked only for PARAM_ID 4. For any other variant this
                     // branch does not assign it, so it keeps whatever state it had before. The
                     // else branch further down is where it gets locked.
-                    if (this.PARAM_ID == 4)
+                    if (PARAM_ID == 4)
                     {
                         this.P008_Abluft.IsEnabled = true;
                     }
@@ -78,7 +74,7 @@ namespace KWL_45_BEU
                     // Querluft and Zuluft, and every other variant unlocks the "2" group instead.
                     // Both branches set all eight controls explicitly. Without that, switching
                     // variants after a reload would leave the other group unlocked.
-                    if (this.PARAM_ID == 2)
+                    if (PARAM_ID == 2)
                     {
                         this.P102_Aktiv.IsEnabled = true;
                         this.P102_WRG.IsEnabled = true;
@@ -120,7 +116,7 @@ namespace KWL_45_BEU
                     // The extended stage, sleep and party controls on the user side unlock only
                     // for PARAM_ID 4. For PARAM_ID 2 and for any other value they are not assigned
                     // in this branch.
-                    if (this.PARAM_ID == 4)
+                    if (PARAM_ID == 4)
                     {
                         this.PAR_EXT_STUFE.IsEnabled = true;
                         this.PAR_EXT_STUFE_Text.IsEnabled = true;
@@ -337,7 +333,7 @@ namespace KWL_45_BEU
                     this.P008_LS5_Service.IsEnabled = true;
                     // This mirrors the user block: P008_Abluft_Service unlocks only for PARAM_ID 4
                     // and is not assigned otherwise.
-                    if (this.PARAM_ID == 4)
+                    if (PARAM_ID == 4)
                     {
                         this.P008_Abluft_Service.IsEnabled = true;
                     }
@@ -357,7 +353,7 @@ namespace KWL_45_BEU
                     // while the user side unlocks its counterparts only for 4. Each branch assigns
                     // the full set both ways, so a change of variant between reads leaves no stale
                     // unlocked field in this group.
-                    if (this.PARAM_ID == 2)
+                    if (PARAM_ID == 2)
                     {
                         this.P102_Aktiv_Service.IsEnabled = true;
                         this.P102_WRG_Service.IsEnabled = true;

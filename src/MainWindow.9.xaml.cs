@@ -6,10 +6,10 @@ using System.Windows.Shell;
 using System.Windows.Media.Animation;
 using System.IO.Ports;
 using System.Security.Permissions;
+using System.Reflection;
 using Microsoft.Win32;
 using CM_USB;
 using CM_AUX;
-using Renneren_Modbus;
 using CMControls;
 
 
@@ -460,6 +460,375 @@ namespace KWL_45_BEU
         internal Button LoadFileService = new Button();
         internal System.Windows.Controls.Image LoadFileServiceIcon = new System.Windows.Controls.Image();
         internal TextBox DebugDisplay = new TextBox();
+
+        /// <summary>
+        /// Builds the window from the control fields above, as a MainWindow.xaml would: names,
+        /// layout, text bindings to the LanguageSet (the DataContext) and first states. Ends with
+        /// ConnectNamedElements.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            // Every element gets its field name, as x:Name would; the info icons and the P050
+            // options are told apart by it. The options of one parameter form one radio group,
+            // the _Service copies their own.
+            System.Windows.Media.DrawingImage platzhalter = new System.Windows.Media.DrawingImage(new System.Windows.Media.GeometryDrawing(
+                System.Windows.Media.Brushes.LightGray, null, new System.Windows.Media.RectangleGeometry(new Rect(0, 0, 24, 24))));
+            platzhalter.Freeze();
+            foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                FrameworkElement element = field.GetValue(this) as FrameworkElement;
+                if (element == null)
+                    continue;
+                element.Name = field.Name;
+                if (element is RadioButton)
+                    ((RadioButton)element).GroupName = field.Name.Split('_')[0] + (field.Name.EndsWith("_Service") ? "_Service" : "");
+                if (element is System.Windows.Controls.Image)
+                    ((System.Windows.Controls.Image)element).Source = platzhalter;
+                // Factory_Update shows the mark of each factory value.
+                if (field.Name.Contains("_Factory"))
+                {
+                    if (element is TextBlock)
+                        ((TextBlock)element).Text = "*";
+                    else
+                        ((ContentControl)element).Content = "*";
+                    element.SetValue(System.Windows.Documents.TextElement.ForegroundProperty, System.Windows.Media.Brushes.Green);
+                    element.Visibility = Visibility.Hidden;
+                }
+            }
+
+            SetBinding(TitleProperty, "WindowTitle_Text");
+            Texte("Bt_Werkseinstellung_Text", Bt_Werkseinstellung);
+            Texte("Bt_Betriebsstunden_Text", Bt_Betriebsstunden);
+            Texte("Bt_Beenden_Text", Bt_Beenden);
+            Texte("Filterwechsel_Text", L_Filterwechsel, L_Filterwechsel_Service);
+            Texte("Filterwechsel_3_Text", P040_3, P040_3_Service);
+            Texte("Filterwechsel_6_Text", P040_6, P040_6_Service);
+            Texte("Filterwechsel_9_Text", P040_9, P040_9_Service);
+            Texte("Filterwechsel_12_Text", P040_12, P040_12_Service);
+            Texte("Aufteilungsverhaeltnis_Text", L_Aufteilungsverhaeltnis, L_Aufteilungsverhaeltnis_Service);
+            Texte("Aufteilungsverhaeltnis_11_Text", P050_1_1, P050_1_1_Service);
+            Texte("Aufteilungsverhaeltnis_12_Text", P050_1_2, P050_1_2_Service);
+            Texte("Aufteilungsverhaeltnis_23_Text", P050_2_3, P050_2_3_Service);
+            Texte("Aufteilungsverhaeltnis_34_Text", P050_3_4, P050_3_4_Service);
+            Texte("Aufteilungsverhaeltnis_35_Text", P050_3_5, P050_3_5_Service);
+            Texte("Mindestluefterstufe_Text", L_Mindestluefterstufe, L_Mindestluefterstufe_Service);
+            Texte("Mindestluefterstufe_LS0_nicht_aktiv_Text", P009_LS0_nicht_aktiv, P009_LS0_nicht_aktiv_Service);
+            Texte("Mindestluefterstufe_LS0_aktiv_Text", P009_LS0_aktiv, P009_LS0_aktiv_Service);
+            Texte("Funktion_SchlummerParty_Text", L_Funktion_SchlummerParty, L_Funktion_SchlummerParty_Service);
+            Texte("Funktion_Schlummer_Text", PAR_SCHLUMMER_PARTY_AKTIV_0, PAR_SCHLUMMER_PARTY_AKTIV_0_Service);
+            Texte("Dauer_Schlummerfunktion_Text", L_Schlummerdauer_Dauer, L_Schlummerdauer_Dauer_Service);
+            Texte("Schlummerfunktion_Einheit_Text", L_Schlummerdauer_Einheit, L_Schlummerdauer_Einheit_Service);
+            Texte("Funktion_Partymodus_Text", PAR_SCHLUMMER_PARTY_AKTIV_1, PAR_SCHLUMMER_PARTY_AKTIV_1_Service);
+            Texte("Dauer_Partymodus_Text", L_Partymodus_Dauer, L_Partymodus_Dauer_Service);
+            Texte("Partymodus_Einheit_Text", L_Partydauer_Einheit, L_Partydauer_Einheit_Service);
+            Texte("Funktion_Externer_Kontakt_Text", L_FunktionExternerKontakt, L_FunktionExternerKontakt_Service);
+            Texte("Funktion_Externer_Kontakt_Querluft_Text", P008_Querluft, P008_Querluft_Service);
+            Texte("Funktion_Externer_Kontakt_Zuluft_Text", P008_Zuluft, P008_Zuluft_Service);
+            Texte("Funktion_Externer_Kontakt_Abluft_Text", P008_Abluft, P008_Abluft_Service);
+            Texte("Funktion_Externer_Kontakt_LS_Text", PAR_EXT_STUFE_Text, PAR_EXT_STUFE_Text_Service);
+            Texte("Funktion_Externer_Kontakt_LS0_Text", P008_LS0, P008_LS0_Service);
+            Texte("Funktion_Externer_Kontakt_LS5_Text", P008_LS5, P008_LS5_Service);
+            Texte("Zulufteinstellungen_Text", L_ZuluftEinstellungen, L_ZuluftEinstellungen_Service);
+            Texte("Zulufteinstellungen_Zuluft_Text", P007_Zuluft, P007_Zuluft_Service);
+            Texte("Zulufteinstellungen_Alle_Text", P007_Alle, P007_Alle_Service);
+            Texte("Funktion_Bedienteil_Text", L_FunktionBedienteil, L_FunktionBedienteil_Service, L_Funktion2Bedienteil, L_Funktion2Bedienteil_Service);
+            Texte("Funktion_Bedienteil_Aktiv_Text", P102_Aktiv, P102_Aktiv_Service);
+            Texte("Funktion_Bedienteil_WRG_Text", P102_WRG, P102_WRG_Service, P102_WRG2, P102_WRG2_Service);
+            Texte("Funktion_Bedienteil_Querluft_Text", P102_Querluft, P102_Querluft_Service, P102_Querluft2, P102_Querluft2_Service);
+            Texte("Funktion_Bedienteil_Zuluft_Text", P102_Zuluft, P102_Zuluft_Service, P102_Zuluft2, P102_Zuluft2_Service);
+            Texte("Funktion_Bedienteil_Abluft_Text", P102_Abluft2, P102_Abluft2_Service);
+            Texte("LED_Anzeige_Text", L_LEDAnzeige, L_LEDAnzeige_Service);
+            Texte("LED_Leuchtstaerke_Text", L_Leuchtstaerke, L_Leuchtstaerke_Service);
+            Texte("LED_Leuchtstaerke_1_Text", P106_1, P106_1_Service);
+            Texte("LED_Leuchtstaerke_2_Text", P106_2, P106_2_Service);
+            Texte("LED_Leuchtstaerke_3_Text", P106_3, P106_3_Service);
+            Texte("LED_Leuchtstaerke_4_Text", P106_4, P106_4_Service);
+            Texte("LED_Leuchtstaerke_5_Text", P106_5, P106_5_Service);
+            Texte("LED_Leuchtdauer_Text", L_Leuchtdauer, L_Leuchtdauer_Service);
+            Texte("LED_Leuchtdauer_Einheit_Text", L_Leuchtdauer_Einheit, L_Leuchtdauer_Einheit_Service);
+            Texte("LED_Dauerleuchten_Text", L_Dauerleuchten, L_Dauerleuchten_Service);
+            Texte("Service_PIN_Clear_Text", ServicePinClear);
+            Texte("Service_GUI_Speichern", SaveServiceConfig);
+            Texte("Service_GUI_Umschaltverzoegerung", L_Verzoegerung_Abluft_1);
+            Texte("Service_GUI_Alle_Luefterstufen", L_Verzoegerung_Abluft_2);
+            Texte("ZehntelSekunden", L_Verzoegerung_Abluft_3, L_Entprellzeit_Taster_2, L_Entprellzeit_Extern_2, L_Verzoegerung_Luefterstufe_2, L_Verzoegerung_Betriebsart_2);
+            Texte("Service_GUI_Entprellzeit_Taster", L_Entprellzeit_Taster_1);
+            Texte("Service_GUI_Entprellzeit_Extern", L_Entprellzeit_Extern_1);
+            Texte("Service_GUI_Umschaltzeit_Luefterstufe", L_Verzoegerung_Luefterstufe_1);
+            Texte("Service_GUI_Umschaltzeit_Betriebsart", L_Verzoegerung_Betriebsart_1);
+
+            // Each level of the external contact shows its text and its factory mark.
+            string[] stufen = { "ben", "1", "2", "3", "4", "5" };
+            for (int i = 0; i < stufen.Length; i++)
+            {
+                foreach (string kopie in new[] { "", "_Service" })
+                {
+                    TextBlock stufe = new TextBlock();
+                    Texte("Funktion_Externer_Kontakt_LS_" + stufen[i] + "_Text", stufe);
+                    ((ComboBoxItem)Feld("PAR_EXT_STUFE_" + i + kopie)).Content = Reihe(stufe, Feld("PAR_EXT_STUFE_" + i + "_Factory" + kopie));
+                }
+            }
+
+            // Kundenansicht
+            Spalten(CustomerGrid,
+                Spalte(
+                    Gruppe(IconFilterwechsel, L_Filterwechsel, Reihe(P040_3, P040_3_Factory, P040_6, P040_6_Factory, P040_9, P040_9_Factory, P040_12, P040_12_Factory)),
+                    Gruppe(IconAufteilungsverhaeltnis, L_Aufteilungsverhaeltnis, Reihe(P050_1_1, P050_1_1_Factory, P050_1_2, P050_1_2_Factory, P050_2_3, P050_2_3_Factory, P050_3_4, P050_3_4_Factory, P050_3_5, P050_3_5_Factory)),
+                    Gruppe(IconMindestluefterstufe, L_Mindestluefterstufe, Reihe(P009_LS0_nicht_aktiv, P009_LS0_nicht_aktiv_Factory, P009_LS0_aktiv, P009_LS0_aktiv_Factory)),
+                    Rahmen(Schl_Party, Gruppe(IconFunktionSchlummerParty, L_Funktion_SchlummerParty,
+                        Reihe(PAR_SCHLUMMER_PARTY_AKTIV_0, PAR_SCHLUMMER_PARTY_AKTIV_0_Factory, L_Schlummerdauer_Dauer, PAR_SCHLUMMER_DAUER, L_Schlummerdauer_Einheit),
+                        Reihe(PAR_SCHLUMMER_PARTY_AKTIV_1, PAR_SCHLUMMER_PARTY_AKTIV_1_Factory, L_Partymodus_Dauer, PAR_PARTY_DAUER, L_Partydauer_Einheit))),
+                    Gruppe(IconFunktionenExternerKontakt, L_FunktionExternerKontakt,
+                        Reihe(P008_Querluft, P008_Querluft_Factory, P008_Zuluft, P008_Zuluft_Factory, P008_Abluft, P008_Abluft_Factory),
+                        Reihe(PAR_EXT_STUFE_Text, PAR_EXT_STUFE),
+                        Rahmen(P008_Border, Reihe(P008_LS0, P008_LS0_Factory, P008_LS5, P008_LS5_Factory)))),
+                Spalte(
+                    Gruppe(IconZuluftEinstellung, L_ZuluftEinstellungen, Reihe(P007_Zuluft, P007_Zuluft_Factory, P007_Alle, P007_Alle_Factory)),
+                    Uebereinander(
+                        Rahmen(Ba_V2, Gruppe(IconFunktionBedienteil, L_FunktionBedienteil, Reihe(P102_Aktiv, P102_Aktiv_Factory, P102_WRG, P102_WRG_Factory, P102_Querluft, P102_Querluft_Factory, P102_Zuluft, P102_Zuluft_Factory))),
+                        Rahmen(Ba_V3, Gruppe(Icon2FunktionBedienteil, L_Funktion2Bedienteil, Reihe(P102_WRG2, P102_WRG2_Factory, P102_Querluft2, P102_Querluft2_Factory, P102_Zuluft2, P102_Zuluft2_Factory, P102_Abluft2, P102_Abluft2_Factory)))),
+                    Gruppe(IconLEDAnzeige, L_LEDAnzeige,
+                        Reihe(L_Leuchtstaerke, P106_1, P106_1_Factory, P106_2, P106_2_Factory, P106_3, P106_3_Factory, P106_4, P106_4_Factory, P106_5, P106_5_Factory),
+                        Reihe(L_Leuchtdauer, P105, L_Leuchtdauer_Einheit),
+                        Reihe(L_Dauerleuchten, P107, P107_Factory)),
+                    L_Betriebsstunden,
+                    L_Betriebsstunden2,
+                    Reihe(Knopf(DeviceDownloadCustomer, DownloadIcon), Knopf(DeviceUploadCustomer, UploadIcon), Knopf(DeviceLockCustomer, Reihe(LockIcon, UnlockIcon)), Knopf(SaveFile, SaveFileIcon), Knopf(LoadFile, LoadFileIcon)),
+                    Beschriftung("Notice_Label_Text")));
+
+            // Serviceansicht: PWM-Tabelle. Spalten: Stufe, Zuluftgeräte (Zu-/Abluftphase),
+            // Abluftgeräte (Zu-/Abluftphase), Zykluszeit.
+            for (int spalte = 0; spalte < 6; spalte++)
+                ServiceGrid.ColumnDefinitions.Add(new ColumnDefinition());
+            for (int zeile = 0; zeile < 9; zeile++)
+                ServiceGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            Zelle(ServiceGrid, Reihe(IconKonfigurationLuefterstufen, Beschriftung("Service_GUI_Luefterstufen")), 0, 0, 6);
+            Zelle(ServiceGrid, Beschriftung("Service_GUI_Zuluftgeraete"), 1, 1, 2);
+            Zelle(ServiceGrid, Beschriftung("Service_GUI_Abluftgeraete"), 1, 3, 2);
+            Zelle(ServiceGrid, Beschriftung("Service_GUI_Zuluftphase"), 2, 1);
+            Zelle(ServiceGrid, Beschriftung("Service_GUI_Abluftphase"), 2, 2);
+            Zelle(ServiceGrid, Zuluftphase_Verhaeltnis, 2, 3);
+            Zelle(ServiceGrid, Abluftphase_Verhaeltnis, 2, 4);
+            Zelle(ServiceGrid, Beschriftung("Service_GUI_Zykluszeit"), 2, 5);
+            Zelle(ServiceGrid, Abluftgeraete_Zuluft, 3, 3);
+            Zelle(ServiceGrid, Abluftgeraete_Abluft, 3, 4);
+            // A _Locked label lies under its spin box and shows when the box is hidden; the five
+            // ratio boxes of a row share one cell, Dynamic_Visibility shows one ratio at a time.
+            Zelle(ServiceGrid, V011_Locked, 4, 1);
+            Zelle(ServiceGrid, V021_Locked, 4, 2);
+            Zelle(ServiceGrid, V_ZU_1_1_1_Locked, 4, 3);
+            Zelle(ServiceGrid, V_AB_1_1_1_Locked, 4, 4);
+            string[] verhaeltnisse = { "1_1", "1_2", "2_3", "3_4", "3_5" };
+            for (int stufe = 1; stufe <= 5; stufe++)
+            {
+                Zelle(ServiceGrid, Beschriftung("Service_GUI_Luefterstufe_" + stufe), stufe + 3, 0);
+                Zelle(ServiceGrid, Feld("V01" + stufe), stufe + 3, 1);
+                Zelle(ServiceGrid, Feld("V02" + stufe), stufe + 3, 2);
+                foreach (string verhaeltnis in verhaeltnisse)
+                {
+                    Zelle(ServiceGrid, Feld("V_ZU_" + stufe + "_" + verhaeltnis), stufe + 3, 3);
+                    Zelle(ServiceGrid, Feld("V_AB_" + stufe + "_" + verhaeltnis), stufe + 3, 4);
+                }
+                Zelle(ServiceGrid, Feld("V03" + stufe), stufe + 3, 5);
+            }
+            PWMTab.Content = ServiceGrid;
+
+            Spalten(ServiceGridCust,
+                Spalte(
+                    Gruppe(IconFilterwechselService, L_Filterwechsel_Service, Reihe(P040_3_Service, P040_3_Factory_Service, P040_6_Service, P040_6_Factory_Service, P040_9_Service, P040_9_Factory_Service, P040_12_Service, P040_12_Factory_Service)),
+                    Gruppe(IconAufteilungsverhaeltnisService, L_Aufteilungsverhaeltnis_Service, Reihe(P050_1_1_Service, P050_1_1_Factory_Service, P050_1_2_Service, P050_1_2_Factory_Service, P050_2_3_Service, P050_2_3_Factory_Service, P050_3_4_Service, P050_3_4_Factory_Service, P050_3_5_Service, P050_3_5_Factory_Service)),
+                    Gruppe(IconMindestluefterstufeService, L_Mindestluefterstufe_Service, Reihe(P009_LS0_nicht_aktiv_Service, P009_LS0_nicht_aktiv_Factory_Service, P009_LS0_aktiv_Service, P009_LS0_aktiv_Factory_Service)),
+                    Gruppe(IconFunktionenExternerKontaktService, L_FunktionExternerKontakt_Service,
+                        Reihe(P008_Querluft_Service, P008_Querluft_Factory_Service, P008_Zuluft_Service, P008_Zuluft_Factory_Service, P008_Abluft_Service, P008_Abluft_Factory_Service),
+                        Reihe(PAR_EXT_STUFE_Text_Service, PAR_EXT_STUFE_Service),
+                        Rahmen(P008_Border_Service, Reihe(P008_LS0_Service, P008_LS0_Factory_Service, P008_LS5_Service, P008_LS5_Factory_Service))),
+                    Gruppe(IconZuluftEinstellungService, L_ZuluftEinstellungen_Service, Reihe(P007_Zuluft_Service, P007_Zuluft_Factory_Service, P007_Alle_Service, P007_Alle_Factory_Service))),
+                Spalte(
+                    Rahmen(Schl_Party_Service, Gruppe(IconFunktionSchlummerPartyService, L_Funktion_SchlummerParty_Service,
+                        Reihe(PAR_SCHLUMMER_PARTY_AKTIV_0_Service, PAR_SCHLUMMER_PARTY_AKTIV_0_Factory_Service, L_Schlummerdauer_Dauer_Service, PAR_SCHLUMMER_DAUER_Service, L_Schlummerdauer_Einheit_Service),
+                        Reihe(PAR_SCHLUMMER_PARTY_AKTIV_1_Service, PAR_SCHLUMMER_PARTY_AKTIV_1_Factory_Service, L_Partymodus_Dauer_Service, PAR_PARTY_DAUER_Service, L_Partydauer_Einheit_Service))),
+                    Uebereinander(
+                        Rahmen(Ba_Service_V2, Gruppe(IconFunktionBedienteilService, L_FunktionBedienteil_Service, Reihe(P102_Aktiv_Service, P102_Aktiv_Factory_Service, P102_WRG_Service, P102_WRG_Factory_Service, P102_Querluft_Service, P102_Querluft_Factory_Service, P102_Zuluft_Service, P102_Zuluft_Factory_Service))),
+                        Rahmen(Ba_Service_V3, Gruppe(Icon2FunktionBedienteilService, L_Funktion2Bedienteil_Service, Reihe(P102_WRG2_Service, P102_WRG2_Factory_Service, P102_Querluft2_Service, P102_Querluft2_Factory_Service, P102_Zuluft2_Service, P102_Zuluft2_Factory_Service, P102_Abluft2_Service, P102_Abluft2_Factory_Service)))),
+                    Gruppe(IconLEDAnzeigeService, L_LEDAnzeige_Service,
+                        Reihe(L_Leuchtstaerke_Service, P106_1_Service, P106_1_Factory_Service, P106_2_Service, P106_2_Factory_Service, P106_3_Service, P106_3_Factory_Service, P106_4_Service, P106_4_Factory_Service, P106_5_Service, P106_5_Factory_Service),
+                        Reihe(L_Leuchtdauer_Service, P105_Service, L_Leuchtdauer_Einheit_Service),
+                        Reihe(L_Dauerleuchten_Service, P107_Service, P107_Factory_Service)),
+                    L_Betriebsstunden_Service,
+                    L_Dateipfad_Service,
+                    L_Dateipfad_Datum_Service,
+                    Beschriftung("Notice_Label_Text")));
+            VariablenTab.Content = ServiceGridCust;
+
+            // Technische Parameter: each spin box between its labels, its unit after it.
+            foreach (UIElement reihe in new UIElement[] {
+                Reihe(IconTechnischeParameter, Beschriftung("Service_GUI_Technische_Parameter")),
+                Reihe(L_Verzoegerung_Abluft_1, P101, L_Verzoegerung_Abluft_3, L_Verzoegerung_Abluft_2),
+                Reihe(L_Entprellzeit_Taster_1, P002, L_Entprellzeit_Taster_2),
+                Reihe(L_Entprellzeit_Extern_1, P005, L_Entprellzeit_Extern_2),
+                Reihe(L_Verzoegerung_Luefterstufe_1, P003, L_Verzoegerung_Luefterstufe_2),
+                Reihe(L_Verzoegerung_Betriebsart_1, P006, L_Verzoegerung_Betriebsart_2) })
+                TechnischeParameterPanel.Children.Add(reihe);
+            TechnikTab.Content = TechnischeParameterPanel;
+
+            TabControl tabs = new TabControl();
+            tabs.Items.Add(PWMTab);
+            tabs.Items.Add(VariablenTab);
+            tabs.Items.Add(TechnikTab);
+            StackPanel parameterInfo = Reihe(ParameterGeladen, ParameterArt, ParameterPfad);
+            StackPanel serviceKnoepfe = Reihe(Knopf(DeviceDownloadService, DownloadServiceIcon), Knopf(DeviceUploadService, UploadServiceIcon), ServicePinClear, SaveServiceConfig, Knopf(SaveFileService, SaveFileServiceIcon), Knopf(LoadFileService, LoadFileServiceIcon));
+            DockPanel.SetDock(parameterInfo, Dock.Top);
+            DockPanel.SetDock(serviceKnoepfe, Dock.Bottom);
+            ServicePanel.Children.Add(parameterInfo);
+            ServicePanel.Children.Add(serviceKnoepfe);
+            ServicePanel.Children.Add(tabs);
+
+            // Fenster
+            SaveDebugLog.Content = "Debug-Log speichern";
+            ClearDebugLog.Content = "Debug-Log löschen";
+            DebugDisplay.IsReadOnly = true;
+            DebugDisplay.TextWrapping = TextWrapping.Wrap;
+            DebugDisplay.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
+            DebugDisplay.Width = 400;
+            foreach (Control debug in new Control[] { SaveDebugLog, ClearDebugLog, DebugDisplay })
+            {
+                debug.IsEnabled = false;
+                debug.Visibility = Visibility.Collapsed;
+            }
+            DockPanel debugSpalte = new DockPanel();
+            DockPanel.SetDock(SaveDebugLog, Dock.Top);
+            DockPanel.SetDock(ClearDebugLog, Dock.Top);
+            debugSpalte.Children.Add(SaveDebugLog);
+            debugSpalte.Children.Add(ClearDebugLog);
+            debugSpalte.Children.Add(DebugDisplay);
+
+            TooltipViewer.Content = TooltipBox;
+            LanguageSelector.Width = 120;
+            ProgressIndicator.Maximum = 1;
+            ProgressIndicator.Visibility = Visibility.Collapsed;
+            ProgressIndicator.Height = 0;
+
+            DockPanel fenster = new DockPanel();
+            StackPanel kopfzeile = Reihe(IconLogo, LanguageSelector, Bt_Werkseinstellung, Bt_Betriebsstunden, Bt_Beenden);
+            DockPanel.SetDock(kopfzeile, Dock.Top);
+            DockPanel.SetDock(ProgressIndicator, Dock.Bottom);
+            DockPanel.SetDock(debugSpalte, Dock.Right);
+            DockPanel.SetDock(CustomerGrid, Dock.Left);
+            DockPanel.SetDock(ServicePanel, Dock.Left);
+            foreach (UIElement element in new UIElement[] { kopfzeile, ProgressIndicator, debugSpalte, CustomerGrid, ServicePanel, TooltipViewer })
+                fenster.Children.Add(element);
+            Content = fenster;
+
+            // First states: the customer view of parameter ID 4 (Update_ParamID shows Ba_V2 for
+            // ID 2), the unlock icon for a locked PIN (PIN_Toggle), LED levels 4 and 5 after
+            // Ctrl+Shift+L, the technical parameters after Ctrl+Shift+T.
+            CustomerGrid.Width = 764;
+            Ba_V2.Visibility = Visibility.Hidden;
+            Ba_Service_V2.Visibility = Visibility.Hidden;
+            UnlockIcon.Visibility = Visibility.Collapsed;
+            foreach (UIElement led in new UIElement[] { P106_4, P106_5, P106_4_Service, P106_5_Service })
+                led.Visibility = Visibility.Hidden;
+            TechnikTab.Visibility = Visibility.Collapsed;
+
+            ConnectNamedElements();
+        }
+
+        /// <summary>
+        /// The control field of that name.
+        /// </summary>
+        private FrameworkElement Feld(string name)
+        {
+            return (FrameworkElement)GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+        }
+
+        /// <summary>
+        /// Binds each element's text to the LanguageSet property, as {Binding property} would.
+        /// </summary>
+        private static void Texte(string property, params FrameworkElement[] elemente)
+        {
+            foreach (FrameworkElement element in elemente)
+                element.SetBinding(element is TextBlock ? TextBlock.TextProperty : ContentControl.ContentProperty, property);
+        }
+
+        /// <summary>
+        /// A caption without a field of its own.
+        /// </summary>
+        private static Label Beschriftung(string property)
+        {
+            Label label = new Label();
+            Texte(property, label);
+            return label;
+        }
+
+        private static StackPanel Reihe(params UIElement[] elemente)
+        {
+            StackPanel reihe = Spalte(elemente);
+            reihe.Orientation = Orientation.Horizontal;
+            return reihe;
+        }
+
+        private static StackPanel Spalte(params UIElement[] elemente)
+        {
+            StackPanel spalte = new StackPanel();
+            foreach (UIElement element in elemente)
+                spalte.Children.Add(element);
+            return spalte;
+        }
+
+        /// <summary>
+        /// Elements in one cell, one over the other.
+        /// </summary>
+        private static Grid Uebereinander(params UIElement[] elemente)
+        {
+            Grid zelle = new Grid();
+            foreach (UIElement element in elemente)
+                zelle.Children.Add(element);
+            return zelle;
+        }
+
+        /// <summary>
+        /// A setting: its info icon and caption, then its rows of options.
+        /// </summary>
+        private static StackPanel Gruppe(UIElement icon, UIElement caption, params UIElement[] reihen)
+        {
+            StackPanel gruppe = Spalte(Reihe(icon, caption));
+            foreach (UIElement reihe in reihen)
+                gruppe.Children.Add(reihe);
+            gruppe.Margin = new Thickness(4);
+            return gruppe;
+        }
+
+        private static Border Rahmen(Border rahmen, UIElement inhalt)
+        {
+            rahmen.Child = inhalt;
+            return rahmen;
+        }
+
+        private static Button Knopf(Button knopf, UIElement inhalt)
+        {
+            knopf.Content = inhalt;
+            return knopf;
+        }
+
+        /// <summary>
+        /// The grid gets one column for each panel.
+        /// </summary>
+        private static void Spalten(Grid grid, params UIElement[] spalten)
+        {
+            foreach (UIElement spalte in spalten)
+            {
+                grid.ColumnDefinitions.Add(new ColumnDefinition());
+                Zelle(grid, spalte, 0, grid.ColumnDefinitions.Count - 1);
+            }
+        }
+
+        private static void Zelle(Grid grid, UIElement element, int zeile, int spalte, int spalten = 1)
+        {
+            Grid.SetRow(element, zeile);
+            Grid.SetColumn(element, spalte);
+            Grid.SetColumnSpan(element, spalten);
+            grid.Children.Add(element);
+        }
 
         /// <summary>
         /// Call this once per window. Every line uses += or Items.Add, so a second call would stack

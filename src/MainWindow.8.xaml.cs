@@ -269,9 +269,7 @@ namespace KWL_45_BEU{
                     }
                 }
                 else {
-                    // This message mentions the LED levels even though it belongs to the technical
-                    // parameters shortcut.
-                    this.DebugOutput("LED Helligkeitsstufe 4 und 5 sind bereits freigeschalten");
+                    this.DebugOutput("Technische Parameter sind bereits freigeschalten");
                 }
             }
 
@@ -428,8 +426,9 @@ namespace KWL_45_BEU{
 
        private void Bedienteil_Schreiben_Service_Click(Object sender, RoutedEventArgs e) {
             if (PARAM_ID == 4) {
-                // Only P102_WRG2_Service is checked, four times over.
-                if (P102_WRG2_Service.IsChecked == false && P102_WRG2_Service.IsChecked == false && P102_WRG2_Service.IsChecked == false && P102_WRG2_Service.IsChecked == false) {
+                // Under parameter version 4, at least one operating mode must be ticked before
+                // writing.
+                if (P102_WRG2_Service.IsChecked == false && P102_Querluft2_Service.IsChecked == false && P102_Zuluft2_Service.IsChecked == false && P102_Abluft2_Service.IsChecked == false) {
                     System.Windows.MessageBox.Show(language._LanguageSet.Betriebsart_Dialog_Text, language._LanguageSet.FehlgeschlagenTitel, MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
                     return;
                 }

@@ -127,7 +127,7 @@ namespace KWL_45_BEU
             Settings[0] = 0xFF; // Language
             // Shared per-machine data folder, so the stored language and limits apply to every
             // user of this computer.
-            string _ApplicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Helios Ventilatoren\EcoVent Verso\";
+            string _ApplicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Renneren Ventilatoren\EcoVent Verso\";
             string _ConfigFile = @"config.cfg";
             string _Path = _ApplicationDataFolder + _ConfigFile;
 

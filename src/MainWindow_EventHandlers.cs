@@ -35,7 +35,7 @@ namespace KWL_45_BEU
                 tbio.ProgressState = System.Windows.Shell.TaskbarItemProgressState.Indeterminate;
                 // The default folder is created under the user's Documents folder, so the dialog
                 // opens in an existing directory.
-                string path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Helios Ventilatoren\Customer";
+                string path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Renneren Ventilatoren\Customer";
 
                 //Ordner Anlegen, wenn er nicht existiert
                 if (Directory.Exists(path) == false)
@@ -130,7 +130,7 @@ namespace KWL_45_BEU
             try
             {
                 tbio.ProgressState = System.Windows.Shell.TaskbarItemProgressState.Indeterminate;
-                string path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Helios Ventilatoren\Service";
+                string path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Renneren Ventilatoren\Service";
 
                 //Ordner Anlegen, wenn er nicht existiert
                 if (Directory.Exists(path) == false)

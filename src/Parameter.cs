@@ -1161,7 +1161,7 @@ namespace KWL_45_BEU
                     return;
                 }
 
-                foreach (Param param in this.ParameterList)
+                foreach (Param param in VCOM_Port.ServiceAccess ? this.ParameterListService : this.ParameterList)
                 {
                     if (param.Adresse == n)
                     {
@@ -1348,7 +1348,7 @@ namespace KWL_45_BEU
                     return;
                 }
 
-                foreach (Param param in this.ParameterList)
+                foreach (Param param in VCOM_Port.ServiceAccess ? this.ParameterListService : this.ParameterList)
                 {
                     if (param.Adresse == n)
                     {

@@ -584,7 +584,8 @@ namespace KWL_45_BEU
                         Rahmen(P008_Border, Reihe(P008_LS0, P008_LS0_Factory, P008_LS5, P008_LS5_Factory)))),
                 Spalte(
                     Gruppe(IconZuluftEinstellung, L_ZuluftEinstellungen, Reihe(P007_Zuluft, P007_Zuluft_Factory, P007_Alle, P007_Alle_Factory)),
-                    Uebereinander(
+                    // Update_ParamID shows one of the two at a time.
+                    Mit(new Grid(),
                         Rahmen(Ba_V2, Gruppe(IconFunktionBedienteil, L_FunktionBedienteil, Reihe(P102_Aktiv, P102_Aktiv_Factory, P102_WRG, P102_WRG_Factory, P102_Querluft, P102_Querluft_Factory, P102_Zuluft, P102_Zuluft_Factory))),
                         Rahmen(Ba_V3, Gruppe(Icon2FunktionBedienteil, L_Funktion2Bedienteil, Reihe(P102_WRG2, P102_WRG2_Factory, P102_Querluft2, P102_Querluft2_Factory, P102_Zuluft2, P102_Zuluft2_Factory, P102_Abluft2, P102_Abluft2_Factory)))),
                     Gruppe(IconLEDAnzeige, L_LEDAnzeige,
@@ -596,8 +597,8 @@ namespace KWL_45_BEU
                     Reihe(Knopf(DeviceDownloadCustomer, DownloadIcon), Knopf(DeviceUploadCustomer, UploadIcon), Knopf(DeviceLockCustomer, Reihe(LockIcon, UnlockIcon)), Knopf(SaveFile, SaveFileIcon), Knopf(LoadFile, LoadFileIcon)),
                     Beschriftung("Notice_Label_Text")));
 
-            // Serviceansicht: PWM-Tabelle. Spalten: Stufe, Zuluftgeräte (Zu-/Abluftphase),
-            // Abluftgeräte (Zu-/Abluftphase), Zykluszeit.
+            // Serviceansicht. PWM table columns: fan level, supply air units (supply and extract
+            // phase), extract air units (supply and extract phase), cycle time.
             for (int spalte = 0; spalte < 6; spalte++)
                 ServiceGrid.ColumnDefinitions.Add(new ColumnDefinition());
             for (int zeile = 0; zeile < 9; zeile++)
@@ -647,7 +648,8 @@ namespace KWL_45_BEU
                     Rahmen(Schl_Party_Service, Gruppe(IconFunktionSchlummerPartyService, L_Funktion_SchlummerParty_Service,
                         Reihe(PAR_SCHLUMMER_PARTY_AKTIV_0_Service, PAR_SCHLUMMER_PARTY_AKTIV_0_Factory_Service, L_Schlummerdauer_Dauer_Service, PAR_SCHLUMMER_DAUER_Service, L_Schlummerdauer_Einheit_Service),
                         Reihe(PAR_SCHLUMMER_PARTY_AKTIV_1_Service, PAR_SCHLUMMER_PARTY_AKTIV_1_Factory_Service, L_Partymodus_Dauer_Service, PAR_PARTY_DAUER_Service, L_Partydauer_Einheit_Service))),
-                    Uebereinander(
+                    // Update_ParamID shows one of the two at a time.
+                    Mit(new Grid(),
                         Rahmen(Ba_Service_V2, Gruppe(IconFunktionBedienteilService, L_FunktionBedienteil_Service, Reihe(P102_Aktiv_Service, P102_Aktiv_Factory_Service, P102_WRG_Service, P102_WRG_Factory_Service, P102_Querluft_Service, P102_Querluft_Factory_Service, P102_Zuluft_Service, P102_Zuluft_Factory_Service))),
                         Rahmen(Ba_Service_V3, Gruppe(Icon2FunktionBedienteilService, L_Funktion2Bedienteil_Service, Reihe(P102_WRG2_Service, P102_WRG2_Factory_Service, P102_Querluft2_Service, P102_Querluft2_Factory_Service, P102_Zuluft2_Service, P102_Zuluft2_Factory_Service, P102_Abluft2_Service, P102_Abluft2_Factory_Service)))),
                     Gruppe(IconLEDAnzeigeService, L_LEDAnzeige_Service,
@@ -661,27 +663,24 @@ namespace KWL_45_BEU
             VariablenTab.Content = ServiceGridCust;
 
             // Technische Parameter: each spin box between its labels, its unit after it.
-            foreach (UIElement reihe in new UIElement[] {
+            Mit(TechnischeParameterPanel,
                 Reihe(IconTechnischeParameter, Beschriftung("Service_GUI_Technische_Parameter")),
                 Reihe(L_Verzoegerung_Abluft_1, P101, L_Verzoegerung_Abluft_3, L_Verzoegerung_Abluft_2),
                 Reihe(L_Entprellzeit_Taster_1, P002, L_Entprellzeit_Taster_2),
                 Reihe(L_Entprellzeit_Extern_1, P005, L_Entprellzeit_Extern_2),
                 Reihe(L_Verzoegerung_Luefterstufe_1, P003, L_Verzoegerung_Luefterstufe_2),
-                Reihe(L_Verzoegerung_Betriebsart_1, P006, L_Verzoegerung_Betriebsart_2) })
-                TechnischeParameterPanel.Children.Add(reihe);
+                Reihe(L_Verzoegerung_Betriebsart_1, P006, L_Verzoegerung_Betriebsart_2));
             TechnikTab.Content = TechnischeParameterPanel;
 
             TabControl tabs = new TabControl();
             tabs.Items.Add(PWMTab);
             tabs.Items.Add(VariablenTab);
             tabs.Items.Add(TechnikTab);
-            StackPanel parameterInfo = Reihe(ParameterGeladen, ParameterArt, ParameterPfad);
-            StackPanel serviceKnoepfe = Reihe(Knopf(DeviceDownloadService, DownloadServiceIcon), Knopf(DeviceUploadService, UploadServiceIcon), ServicePinClear, SaveServiceConfig, Knopf(SaveFileService, SaveFileServiceIcon), Knopf(LoadFileService, LoadFileServiceIcon));
+            WrapPanel parameterInfo = Reihe(ParameterGeladen, ParameterArt, ParameterPfad);
+            WrapPanel serviceKnoepfe = Reihe(Knopf(DeviceDownloadService, DownloadServiceIcon), Knopf(DeviceUploadService, UploadServiceIcon), ServicePinClear, SaveServiceConfig, Knopf(SaveFileService, SaveFileServiceIcon), Knopf(LoadFileService, LoadFileServiceIcon));
             DockPanel.SetDock(parameterInfo, Dock.Top);
             DockPanel.SetDock(serviceKnoepfe, Dock.Bottom);
-            ServicePanel.Children.Add(parameterInfo);
-            ServicePanel.Children.Add(serviceKnoepfe);
-            ServicePanel.Children.Add(tabs);
+            Mit(ServicePanel, parameterInfo, serviceKnoepfe, tabs);
 
             // Fenster
             SaveDebugLog.Content = "Debug-Log speichern";
@@ -695,12 +694,9 @@ namespace KWL_45_BEU
                 debug.IsEnabled = false;
                 debug.Visibility = Visibility.Collapsed;
             }
-            DockPanel debugSpalte = new DockPanel();
             DockPanel.SetDock(SaveDebugLog, Dock.Top);
             DockPanel.SetDock(ClearDebugLog, Dock.Top);
-            debugSpalte.Children.Add(SaveDebugLog);
-            debugSpalte.Children.Add(ClearDebugLog);
-            debugSpalte.Children.Add(DebugDisplay);
+            DockPanel debugSpalte = Mit(new DockPanel(), SaveDebugLog, ClearDebugLog, DebugDisplay);
 
             TooltipViewer.Content = TooltipBox;
             LanguageSelector.Width = 120;
@@ -708,16 +704,13 @@ namespace KWL_45_BEU
             ProgressIndicator.Visibility = Visibility.Collapsed;
             ProgressIndicator.Height = 0;
 
-            DockPanel fenster = new DockPanel();
-            StackPanel kopfzeile = Reihe(IconLogo, LanguageSelector, Bt_Werkseinstellung, Bt_Betriebsstunden, Bt_Beenden);
+            WrapPanel kopfzeile = Reihe(IconLogo, LanguageSelector, Bt_Werkseinstellung, Bt_Betriebsstunden, Bt_Beenden);
             DockPanel.SetDock(kopfzeile, Dock.Top);
             DockPanel.SetDock(ProgressIndicator, Dock.Bottom);
             DockPanel.SetDock(debugSpalte, Dock.Right);
             DockPanel.SetDock(CustomerGrid, Dock.Left);
             DockPanel.SetDock(ServicePanel, Dock.Left);
-            foreach (UIElement element in new UIElement[] { kopfzeile, ProgressIndicator, debugSpalte, CustomerGrid, ServicePanel, TooltipViewer })
-                fenster.Children.Add(element);
-            Content = fenster;
+            Content = Mit(new DockPanel(), kopfzeile, ProgressIndicator, debugSpalte, CustomerGrid, ServicePanel, TooltipViewer);
 
             // First states: the customer view of parameter ID 4 (Update_ParamID shows Ba_V2 for
             // ID 2), the unlock icon for a locked PIN (PIN_Toggle), LED levels 4 and 5 after
@@ -760,30 +753,27 @@ namespace KWL_45_BEU
             return label;
         }
 
-        private static StackPanel Reihe(params UIElement[] elemente)
+        /// <summary>
+        /// The panel with the elements added as its children.
+        /// </summary>
+        private static T Mit<T>(T panel, params UIElement[] elemente) where T : Panel
         {
-            StackPanel reihe = Spalte(elemente);
-            reihe.Orientation = Orientation.Horizontal;
-            return reihe;
+            foreach (UIElement element in elemente)
+                panel.Children.Add(element);
+            return panel;
+        }
+
+        /// <summary>
+        /// Elements side by side, wrapping where the width ends.
+        /// </summary>
+        private static WrapPanel Reihe(params UIElement[] elemente)
+        {
+            return Mit(new WrapPanel(), elemente);
         }
 
         private static StackPanel Spalte(params UIElement[] elemente)
         {
-            StackPanel spalte = new StackPanel();
-            foreach (UIElement element in elemente)
-                spalte.Children.Add(element);
-            return spalte;
-        }
-
-        /// <summary>
-        /// Elements in one cell, one over the other.
-        /// </summary>
-        private static Grid Uebereinander(params UIElement[] elemente)
-        {
-            Grid zelle = new Grid();
-            foreach (UIElement element in elemente)
-                zelle.Children.Add(element);
-            return zelle;
+            return Mit(new StackPanel(), elemente);
         }
 
         /// <summary>
@@ -791,9 +781,7 @@ namespace KWL_45_BEU
         /// </summary>
         private static StackPanel Gruppe(UIElement icon, UIElement caption, params UIElement[] reihen)
         {
-            StackPanel gruppe = Spalte(Reihe(icon, caption));
-            foreach (UIElement reihe in reihen)
-                gruppe.Children.Add(reihe);
+            StackPanel gruppe = Mit(Spalte(Reihe(icon, caption)), reihen);
             gruppe.Margin = new Thickness(4);
             return gruppe;
         }

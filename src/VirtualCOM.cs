@@ -314,7 +314,7 @@ namespace KWL_45_BEU
                 // dropped, so the next byte is tried as the start.
                 if (RX_Buffer[0] < 5)
                 {
-                    HWND.DebugOutput("Empfangen, verworfen: " + BitConverter.ToString(RX_Buffer.Take(1).ToArray()));
+                    HWND.DebugOutput("Empfangen, verworfen: " + RX_Buffer[0].ToString("X2"));
                     RX_Buffer.RemoveAt(0);
                     continue;
                 }

@@ -483,7 +483,10 @@ namespace KWL_45_BEU
                 if (element is RadioButton)
                     ((RadioButton)element).GroupName = field.Name.Split('_')[0] + (field.Name.EndsWith("_Service") ? "_Service" : "");
                 if (element is System.Windows.Controls.Image)
+                {
                     ((System.Windows.Controls.Image)element).Source = platzhalter;
+                    ((System.Windows.Controls.Image)element).Stretch = System.Windows.Media.Stretch.None;
+                }
                 // Factory_Update shows the mark of each factory value.
                 if (field.Name.Contains("_Factory"))
                 {
@@ -698,6 +701,8 @@ namespace KWL_45_BEU
             DockPanel.SetDock(ClearDebugLog, Dock.Top);
             DockPanel debugSpalte = Mit(new DockPanel(), SaveDebugLog, ClearDebugLog, DebugDisplay);
 
+            // The help box fills the viewer's height; the browser scrolls its own page.
+            TooltipViewer.VerticalScrollBarVisibility = ScrollBarVisibility.Disabled;
             TooltipViewer.Content = TooltipBox;
             LanguageSelector.Width = 120;
             ProgressIndicator.Maximum = 1;
@@ -713,9 +718,12 @@ namespace KWL_45_BEU
             Content = Mit(new DockPanel(), kopfzeile, ProgressIndicator, debugSpalte, CustomerGrid, ServicePanel, TooltipViewer);
 
             // First states: the customer view of parameter ID 4 (Update_ParamID shows Ba_V2 for
-            // ID 2), the unlock icon for a locked PIN (PIN_Toggle), LED levels 4 and 5 after
-            // Ctrl+Shift+L, the technical parameters after Ctrl+Shift+T.
+            // ID 2), the service view closed as GUI_Toggle closes it (the login opens it), the
+            // unlock icon for a locked PIN (PIN_Toggle), LED levels 4 and 5 after Ctrl+Shift+L,
+            // the technical parameters after Ctrl+Shift+T.
             CustomerGrid.Width = 764;
+            ServicePanel.Visibility = Visibility.Hidden;
+            ServicePanel.Width = 0;
             Ba_V2.Visibility = Visibility.Hidden;
             Ba_Service_V2.Visibility = Visibility.Hidden;
             UnlockIcon.Visibility = Visibility.Collapsed;

@@ -305,7 +305,7 @@ namespace KWL_45_BEU{
 
                     // Same 9-byte frame layout as the login frame, with all payload bytes set to
                     // 255.
-                    Byte[] Buffer = { 9, 4, 255, 255, 255, 255, 255, 255, 13 };
+                    Byte[] Buffer = { 9, 4, 255, 255, 255, 255, 255, 255, 7 };
                     virtualCOM.Send(Buffer);
                 }
                 
@@ -361,11 +361,7 @@ namespace KWL_45_BEU{
             dlg.InitialDirectory = initialDirectory;
             dlg.FileName = fileName;
 
-            dlg.ShowDialog();
-
-            // A cancelled dialog keeps the suggested file name, so this check does not catch a
-            // cancel.
-            if (!dlg.FileName.Equals(String.Empty)){
+            if (dlg.ShowDialog() == true){
                 try {
                     File.WriteAllText(dlg.FileName, DebugDisplay.Text);
                 }

@@ -520,8 +520,7 @@ namespace KWL_45_BEU
             V_AB_1_1_1_Locked.Content = language._LanguageSet.Vgl_Stufe_Zwei;
 
             // The tooltip key recorded by InfoIcon_Click is used to redraw the open tooltip in the
-            // new language. The keys IconFunktionSchlummerParty and IconFunktionBedienteil_ID3
-            // fall through to the empty page.
+            // new language.
             switch (tooltip)
             {
                 case "IconFilterwechsel":
@@ -530,16 +529,21 @@ namespace KWL_45_BEU
                 case "IconAufteilungsverhaeltnis":
                     TooltipBox.NavigateToString(language._LanguageSet.Tooltip_Aufteilungsverhaeltnis);
                     break;
+                case "IconFunktionSchlummerParty":
+                    TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_SchlummerParty_Text);
+                    break;
                 case "IconMindestluefterstufe":
                     TooltipBox.NavigateToString(language._LanguageSet.Tooltip_Mindestluefterstufe);
                     break;
                 case "IconZuluftEinstellung":
+                case "IconZuluftEinstellung_V2":
                     if (PARAM_ID == 4)
                         TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_ZuluftEinstellung);
                     else
                         TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_ZuluftEinstellung_V2);
                     break;
                 case "IconFunktionenExternerKontakt":
+                case "IconFunktionenExternerKontakt_V2":
                     if (PARAM_ID == 4)
                         TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_FunktionenExternerKontakt);
                     else
@@ -547,6 +551,9 @@ namespace KWL_45_BEU
                     break;
                 case "IconFunktionBedienteil":
                     TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_FunktionBedienteil);
+                    break;
+                case "IconFunktionBedienteil_ID3":
+                    TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_FunktionBedienteil_ID3_Text);
                     break;
                 case "IconLEDAnzeige":
                     TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_LEDAnzeige);

@@ -465,7 +465,7 @@ namespace KWL_45_BEU{
                     }
 
                     if (File.Exists(openFileDialog.FileName)){
-                        using (BinaryReader reader = new BinaryReader(File.Open(openFileDialog.FileName, FileMode.Open))){
+                        using (BinaryReader reader = new BinaryReader(File.Open(openFileDialog.FileName, FileMode.Open, FileAccess.Read))){
                             // Customer files are read as a fixed 48-byte block. A shorter file
                             // leaves the rest of the buffer at zero, since the return value of
                             // Read is not checked.
@@ -475,16 +475,16 @@ namespace KWL_45_BEU{
                             // The first byte of a customer file holds the parameter version it was
                             // saved with. While a device is connected, a file from another version
                             // is refused; without a device, the view switches to the file's
-                            // version, but only for versions 2 and 3.
+                            // version, but only for versions 2 to 4.
                             if (buffer[0] != PARAM_ID) { //Wenn die eingelesenen Daten nicht zur aktuellen Parameter-Version passen.
                                 if (virtualCOM.IsOpen()) { //Wenn ein Gerät verbunden ist
                                     System.Windows.MessageBox.Show(language._LanguageSet.LadenInkompatibel + Environment.NewLine, language._LanguageSet.FehlgeschlagenTitel, MessageBoxButton.OK, MessageBoxImage.Error);
                                     return; //Keine Inkompatiblen Daten laden.
                                 }
                                 else { //Ansonsten Parameter Version ändern
-                                    // Versions outside 2..3 leave PARAM_ID unchanged, and loading
+                                    // Versions outside 2..4 leave PARAM_ID unchanged, and loading
                                     // goes on with the current layout.
-                                    if(buffer[0] >= 2 && buffer[0] <= 3) {
+                                    if(buffer[0] >= 2 && buffer[0] <= 4) {
                                         Change_ParamID(buffer[0]);
                                     }
                                 }
@@ -537,9 +537,9 @@ namespace KWL_45_BEU{
 
         private void Datei_Lesen_Service_Click(Object sender, RoutedEventArgs e) {
             if (this.Dispatcher.Thread.ManagedThreadId != System.Threading.Thread.CurrentThread.ManagedThreadId){
-                // Re-invokes the customer loader, not this method, when called from a worker
-                // thread.
-                Datei_Lesen_Customer_Click_Callback function = new Datei_Lesen_Customer_Click_Callback(Datei_Lesen_Customer_Click);
+                // The customer callback delegate type is reused, since both loaders share the
+                // (object, RoutedEventArgs) signature.
+                Datei_Lesen_Customer_Click_Callback function = new Datei_Lesen_Customer_Click_Callback(Datei_Lesen_Service_Click);
                 this.Dispatcher.Invoke(function, sender, e);
             }
             else{
@@ -564,7 +564,7 @@ namespace KWL_45_BEU{
                     }
 
                     if (File.Exists(openFileDialog.FileName)) {
-                        using (BinaryReader reader = new BinaryReader(File.Open(openFileDialog.FileName, FileMode.Open))) {
+                        using (BinaryReader reader = new BinaryReader(File.Open(openFileDialog.FileName, FileMode.Open, FileAccess.Read))) {
 
                             // Service files are read as a fixed 119-byte block, so service
                             // addresses can reach 102 (102 + 16 = 118). Here the version must

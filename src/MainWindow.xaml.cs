@@ -145,7 +145,7 @@ namespace KWL_45_BEU
 
             try
             {
-                using (BinaryReader B = new BinaryReader(File.Open(_Path, FileMode.Open)))
+                using (BinaryReader B = new BinaryReader(File.Open(_Path, FileMode.Open, FileAccess.Read)))
                 {
                     // Reads the file as one fixed layout: 16 setting bytes, then 112 factory, 112
                     // minimum and 112 maximum values, 352 bytes in all. A shorter file fills only

@@ -663,11 +663,11 @@ namespace KWL_45_BEU
             }
             else
             {
-                // A differing ID of 2 or 3 is taken over through Change_ParamID and the panel is
+                // A differing ID of 2 to 4 is taken over through Change_ParamID and the panel is
                 // unlocked. Any other differing ID keeps the panel locked and shows an error box.
                 if (data[3] != PARAM_ID)
                 {
-                    if ((data[3] >= 2) && (data[3] <= 3))
+                    if ((data[3] >= 2) && (data[3] <= 4))
                     {
                         HWND.Change_ParamID(data[3]);
                         HWND.DebugOutput("ParameterID gewechselt");
@@ -1369,7 +1369,7 @@ namespace KWL_45_BEU
                 HWND.DebugOutput(this.MaxAttempsTX + " fehlerhaften Versuchen abgebrochen");
                 this.CancelFlag = true;
                 Thread.Sleep(150);
-                this.PortPendingRead = false;
+                this.PortPendingWrite = false;
             }
         }
 
@@ -1556,17 +1556,21 @@ namespace KWL_45_BEU
         /// </summary>
         internal void AuswertungBetriebsstunden(Byte[] Data)
         {
+            // A frame that fails the length or checksum check is not used. CancelFlag makes the
+            // waiting loop abort, as in AuswertungBetriebsstundenLoeschen.
             if ((Data.Count() != 10) || (Data[0] != 10))
             {
                 HWND.DebugOutput("Daten unvollständig");
+                CancelFlag = true;
+                return;
             }
             else if (Data[9] != ((Data[0] + Data[1] + Data[2] + Data[3] + Data[4] + Data[5] + Data[6] + Data[7] + Data[8]) % 256))
             {
                 HWND.DebugOutput("Checksumme falsch");
+                CancelFlag = true;
+                return;
             }
 
-            // The counter is still calculated and the pending flag cleared when the length or
-            // checksum check fails. Those checks only log.
             Byte[] BSData = new Byte[] { Data[4], Data[5], Data[6], Data[7], Data[8] };
 
             if (Data[3] == 1)

@@ -35,32 +35,9 @@ namespace KWL_45_BEU
                 // been passed.
                 DynamicTable = true;
 
-                int para = 0;
                 #region ServiceAnmeldung
                 if (AnmeldungService)
                 {
-                    // This pass only reads P050 from the customer list into para. The stored value
-                    // is clamped to 1..5, and anything else, including 0, becomes 1.
-                    foreach (Parameter.Param p in parameter.ParameterList)
-                    {
-                        switch (p.Name)
-                        {
-                            case "P050":
-                                {
-                                    if (p.Wert == 1) para = 1;
-                                    else if (p.Wert == 2) para = 2;
-                                    else if (p.Wert == 3) para = 3;
-                                    else if (p.Wert == 4) para = 4;
-                                    else if (p.Wert == 5) para = 5;
-                                    else para = 1;
-
-                                    break;
-                                }
-                        }
-                    }
-
-
-
                     foreach (Parameter.Param p in parameter.ParameterListService)
                     {
                         switch (p.Name)
@@ -123,11 +100,9 @@ namespace KWL_45_BEU
                                     if ((bool)P050_2_3_Service.IsChecked) p.Wert = 3;
                                     if ((bool)P050_3_4_Service.IsChecked) p.Wert = 4;
                                     if ((bool)P050_3_5_Service.IsChecked) p.Wert = 5;
-                                    // The service branch passes para, which is the value read
-                                    // earlier from ParameterList. It does not pass the value just
-                                    // written to ParameterListService. The two differ whenever the
-                                    // service radio choice is not the stored customer value.
-                                    Dynamic_Visibility(para);
+                                    // As in the customer branch, the value just chosen on the
+                                    // service page is passed.
+                                    Dynamic_Visibility(p.Wert);
 
                                     break;
                                 }

@@ -61,6 +61,7 @@ namespace KWL_45_BEU
             // Intervall is in milliseconds, so 300 gives a tick every 0.3 s.
             Polling_Timer.Interval = new TimeSpan(0, 0, 0, 0, Intervall);
             Polling_Timer.Tick += new EventHandler(Polling_Timer_Elapsed);
+            Initialized_Flag = true;
         }
 
         /// <summary>
@@ -69,8 +70,8 @@ namespace KWL_45_BEU
         internal void Start()
         {
             HWND.DebugOutput("USB-Geräte-Polling gestartet");
-            // Initialized_Flag is never set in the shown code, so each Start() creates a new timer
-            // and the old one, still subscribed, keeps its handler.
+            // Init sets Initialized_Flag, so a later Start() restarts the same timer instead of
+            // creating a second one.
             if (!Initialized_Flag)
             { // If class instance has not been initialized before, init class.
                 Init();

@@ -58,7 +58,7 @@ namespace KWL_45_BEU
                 Sprachdatei_Verzeichnis = System.AppDomain.CurrentDomain.BaseDirectory + "lan";
 
                 //Sprachdateien einlesen
-                Sprache_Dateien = Directory.EnumerateFiles(Sprachdatei_Verzeichnis).ToList();
+                Sprache_Dateien = Directory.EnumerateFiles(Sprachdatei_Verzeichnis).Where(Datei => Datei.EndsWith("xml")).ToList();
 
                 // An empty folder takes the else branch. The box is not updated and the V2/V3
                 // supply-air texts are not chosen.
@@ -73,8 +73,8 @@ namespace KWL_45_BEU
                     List<ComboBoxItem> boxItem = new List<ComboBoxItem>();
 
                     // Read_Language_File later indexes Sprache_Dateien with the combo box index.
-                    // The two line up only while every file in the folder passes the xml test
-                    // below. Files are taken in the order EnumerateFiles returns them.
+                    // The two line up because Sprache_Dateien holds only the files that pass the
+                    // xml test below. Files are taken in the order EnumerateFiles returns them.
                     foreach (string Datei in Sprache_Dateien)
                     {
                         // The test is case-sensitive and checks only the ending. "de.XML" is

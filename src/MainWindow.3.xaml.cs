@@ -998,6 +998,7 @@ namespace KWL_45_BEU
 							case "P003":
 								this.P003.Value = parameter_interator.Factory;
 								break;
+							case "P004":
 							case "P005":
 								this.P005.Value = parameter_interator.Factory;
 								break;

@@ -484,10 +484,9 @@ namespace KWL_45_BEU
                 }
                 else
                 {
-                    // When this branch runs while the customer view is already shown, the customer
-                    // handler is attached a second time and a click fires it twice. Adding and
-                    // removing in pairs keeps the count right only when the views actually
-                    // alternate.
+                    // The customer handler is removed before it is added, so it stays attached
+                    // once even when this branch runs while the customer view is already shown.
+                    Bt_Werkseinstellung.Click -= Werkseinstellung_Customer_Click;
                     Bt_Werkseinstellung.Click += Werkseinstellung_Customer_Click;
                     Bt_Werkseinstellung.Click -= Werkseinstellung_Service_Click;
 

@@ -1,7 +1,4 @@
-using System;
 using System.Windows;
-using System.Windows.Input;
-using System.Windows.Controls;
 
 namespace KWL_45_BEU
 {

@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using System.IO;
 using System.ComponentModel;
 using System.Threading;
-using System.Runtime.CompilerServices;
-using System.Windows;
 
 namespace KWL_45_BEU
 {

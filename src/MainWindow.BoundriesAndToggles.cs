@@ -1,11 +1,7 @@
 namespace KWL_45_BEU
 {
-    using System;
     using System.Threading;
     using System.Windows;
-    using System.Windows.Controls;
-    using CMControls;
-    using CM_USB;
     public partial class MainWindow : Window
     {
         /*Lock-Thread starten mit Dispatcher- wird für Callback benötigt immer wenn aus dem Thread statt aus MainWindow  heraus zugegriffen wird**/

@@ -1,15 +1,7 @@
-using System.Drawing;
-using System.Media;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shell;
-using System.Windows.Media.Animation;
-using System.IO.Ports;
-using System.Security.Permissions;
 using System.Reflection;
-using Microsoft.Win32;
-using CM_USB;
-using CM_AUX;
 using CMControls;
 
 

@@ -1,12 +1,4 @@
-using System.IO.Ports;
-using System.IO.Packaging;
 using System.Windows;
-using System.Windows.Automation;
-using System.Windows.Controls;
-using System.Windows.Markup;
-using CMControls;
-using CM_AUX;
-using System.Linq.Expressions;
 
 
 namespace KWL_45_BEU

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace KWL_45_BEU
 {

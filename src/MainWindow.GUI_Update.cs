@@ -1,9 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Threading;
-using System.Windows.Controls.Primitives;
-using System.Windows.Resources;
-using System.Threading;
 
 
 namespace KWL_45_BEU

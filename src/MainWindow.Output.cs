@@ -3,9 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
 
-// Libraries
-using CM_AUX;
-
 namespace KWL_45_BEU
 {
     /// <summary>

@@ -1,12 +1,5 @@
-using CM_AUX;
-using CM_USB;
-using System;
-using System.IO.Ports;
-using System.Net.NetworkInformation;
 using System.Threading;
-using System.Timers;
 using System.Windows;
-using System.Xml.Serialization;
 
 namespace KWL_45_BEU
 {

@@ -8,10 +8,6 @@ using System.Windows.Shell;
 using System.Windows.Media;
 using Microsoft.Win32;
 
-using CM_USB;
-using CM_AUX;
-using CMControls;
- 
 namespace KWL_45_BEU{
     /// <summary>
     /// Logik für MainWindow.xaml

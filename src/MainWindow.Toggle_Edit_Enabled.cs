@@ -1,10 +1,6 @@
 using System;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Windows;
-using System.Windows.Controls;
-
-using System.Runtime.CompilerServices;
 
 namespace KWL_45_BEU
 {

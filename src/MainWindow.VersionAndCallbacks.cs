@@ -1,13 +1,7 @@
-using CMControls;
-using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Documents;
-using System.Windows.Media.Animation;
 
 namespace KWL_45_BEU
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.IO;
-using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
 

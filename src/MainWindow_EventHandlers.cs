@@ -1,9 +1,7 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Shapes;
 using System.IO;
 using System.Threading;
 using Microsoft.Win32;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using System.Windows.Threading;
 using System.Threading;
-using System.Media;
 
 namespace KWL_45_BEU
 {

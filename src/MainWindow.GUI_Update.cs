@@ -284,19 +284,19 @@ namespace KWL_45_BEU
 								break;
 							case "V031":
 								// V031 to V035 are shown unscaled, unlike the other V values.
-								this.V031.Value = (double)parameter_interator.Wert;
+								this.V031.Value = parameter_interator.Wert;
 								break;
 							case "V032":
-								this.V032.Value = (double)parameter_interator.Wert;
+								this.V032.Value = parameter_interator.Wert;
 								break;
 							case "V033":
-								this.V033.Value = (double)parameter_interator.Wert;
+								this.V033.Value = parameter_interator.Wert;
 								break;
 							case "V034":
-								this.V034.Value = (double)parameter_interator.Wert;
+								this.V034.Value = parameter_interator.Wert;
 								break;
 							case "V035":
-								this.V035.Value = (double)parameter_interator.Wert;
+								this.V035.Value = parameter_interator.Wert;
 								break;
 							case "V041":
 								// V041 onward feed only the per-stage table and have no separate

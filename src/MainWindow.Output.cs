@@ -36,8 +36,6 @@ namespace KWL_45_BEU
                 }
 
                 // Debug-Fenster in Oberfläche ausgeben
-                TextBox DebugDisplay = this.DebugDisplay;
-
                 // make a copy of the existing string
                 System.Text.StringBuilder sb = new System.Text.StringBuilder(DebugDisplay.Text);
 

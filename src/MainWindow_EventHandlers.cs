@@ -57,10 +57,9 @@ namespace KWL_45_BEU
                     // disposes the writer and stream even when an exception is thrown inside it.
                     using (BinaryWriter writer = new BinaryWriter(File.Open(sfd.FileName, FileMode.Create)))
                     {
-                        byte[] conv = new byte[4];
                         // The header fields are read from separate DateTime.Now calls. A save that
                         // runs across midnight or a month end can mix fields from two moments.
-                        conv = Integer.Integer_To_BigEndian_Byte(System.DateTime.Now.Year);
+                        byte[] conv = Integer.Integer_To_BigEndian_Byte(System.DateTime.Now.Year);
 
                         // Record layout: 16-byte header (parameter ID, hour, minute, year
                         // big-endian in 2 bytes, month, day, 9 zero bytes), then each parameter
@@ -76,15 +75,15 @@ namespace KWL_45_BEU
                         b[4] = conv[3];
                         b[5] = (byte)System.DateTime.Now.Month;
                         b[6] = (byte)System.DateTime.Now.Day;
-                        b[7] = (byte)0;
-                        b[8] = (byte)0;
-                        b[9] = (byte)0;
-                        b[10] = (byte)0;
-                        b[11] = (byte)0;
-                        b[12] = (byte)0;
-                        b[13] = (byte)0;
-                        b[14] = (byte)0;
-                        b[15] = (byte)0;
+                        b[7] = 0;
+                        b[8] = 0;
+                        b[9] = 0;
+                        b[10] = 0;
+                        b[11] = 0;
+                        b[12] = 0;
+                        b[13] = 0;
+                        b[14] = 0;
+                        b[15] = 0;
 
                         foreach (Parameter.Param param in parameter.ParameterList)
                             b[param.Adresse + 16] = param.Wert;
@@ -145,8 +144,7 @@ namespace KWL_45_BEU
 
                     using (BinaryWriter writer = new BinaryWriter(File.Open(sfd.FileName, FileMode.Create)))
                     {
-                        byte[] conv = new byte[4];
-                        conv = Integer.Integer_To_BigEndian_Byte(System.DateTime.Now.Year);
+                        byte[] conv = Integer.Integer_To_BigEndian_Byte(System.DateTime.Now.Year);
 
                         // The service record is 119 bytes with the same 16-byte header as the
                         // customer file, so service addresses must stay below 103.
@@ -158,15 +156,15 @@ namespace KWL_45_BEU
                         b[4] = conv[3];
                         b[5] = (byte)System.DateTime.Now.Month;
                         b[6] = (byte)System.DateTime.Now.Day;
-                        b[7] = (byte)0;
-                        b[8] = (byte)0;
-                        b[9] = (byte)0;
-                        b[10] = (byte)0;
-                        b[11] = (byte)0;
-                        b[12] = (byte)0;
-                        b[13] = (byte)0;
-                        b[14] = (byte)0;
-                        b[15] = (byte)0;
+                        b[7] = 0;
+                        b[8] = 0;
+                        b[9] = 0;
+                        b[10] = 0;
+                        b[11] = 0;
+                        b[12] = 0;
+                        b[13] = 0;
+                        b[14] = 0;
+                        b[15] = 0;
 
                         foreach (Parameter.Param param in parameter.ParameterListService)
                             b[param.Adresse + 16] = param.Wert;

@@ -386,12 +386,12 @@ namespace KWL_45_BEU{
         }
 
         private void Bedienteil_Lesen_Customer_Click(Object sender, RoutedEventArgs e) {
-            Thread tmp = new Thread(parameter.BedienteilLesen);
+            Thread Worker = new Thread(parameter.BedienteilLesen);
             // ServiceAccess is set before the thread starts, so the worker sees the right access
             // level. It is a shared flag, so another click while a transfer is running can change
             // it.
             virtualCOM.ServiceAccess = false;
-            tmp.Start();
+            Worker.Start();
         }
 
         private void Bedienteil_Schreiben_Customer_Click(Object sender, RoutedEventArgs e) {
@@ -405,15 +405,15 @@ namespace KWL_45_BEU{
             }
 
             Parameter_Update(true);
-            Thread tmp = new Thread(parameter.BedienteilSchreiben);
+            Thread Worker = new Thread(parameter.BedienteilSchreiben);
             virtualCOM.ServiceAccess = false;
-            tmp.Start();
+            Worker.Start();
         }
 
         private void Bedienteil_Lesen_Service_Click(Object sender, RoutedEventArgs e) {
-            Thread tmp = new Thread(parameter.BedienteilLesen);
+            Thread Worker = new Thread(parameter.BedienteilLesen);
             virtualCOM.ServiceAccess = true;
-            tmp.Start();
+            Worker.Start();
         }
 
        private void Bedienteil_Schreiben_Service_Click(Object sender, RoutedEventArgs e) {
@@ -427,9 +427,9 @@ namespace KWL_45_BEU{
             }
 
             Parameter_Update(true);
-            Thread tmp = new Thread(parameter.BedienteilSchreiben);
+            Thread Worker = new Thread(parameter.BedienteilSchreiben);
             virtualCOM.ServiceAccess = true;
-            tmp.Start();
+            Worker.Start();
         }
 
         private void Datei_Lesen_Customer_Click(Object sender, RoutedEventArgs e) {

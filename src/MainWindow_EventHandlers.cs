@@ -408,21 +408,21 @@ namespace KWL_45_BEU
             // The factory default download runs on a worker thread, and BedienteilLesen is
             // expected to marshal its own UI updates. ServiceAccess and Default must be set before
             // Start, because the thread reads them.
-            Thread WorkerBool = new Thread(new ThreadStart(parameter.BedienteilLesen));
+            Thread Worker = new Thread(new ThreadStart(parameter.BedienteilLesen));
 
             virtualCOM.ServiceAccess = false;
             parameter.Default = true;
-            WorkerBool.Start();
+            Worker.Start();
         }
         private void Werkseinstellung_Service_Click(object sender, RoutedEventArgs e)
         {
-            Thread WorkerBool = new Thread(new ThreadStart(parameter.BedienteilLesen));
+            Thread Worker = new Thread(new ThreadStart(parameter.BedienteilLesen));
 
             // Same as the customer variant, except that ServiceAccess selects the service
             // parameter set.
             virtualCOM.ServiceAccess = true;
             parameter.Default = true;
-            WorkerBool.Start();
+            Worker.Start();
         }
 
         internal void UpdateLanguageDynamics()
@@ -629,10 +629,10 @@ namespace KWL_45_BEU
         {
             // The operating-hours reset runs on a worker thread with customer access.
             // ServiceAccess must be set before Start.
-            Thread WorkerBool = new Thread(new ThreadStart(parameter.BedienteilBetriebsstundenLoeschen));
+            Thread Worker = new Thread(new ThreadStart(parameter.BedienteilBetriebsstundenLoeschen));
 
             virtualCOM.ServiceAccess = false;
-            WorkerBool.Start();
+            Worker.Start();
         }
 
         private void ServicePin_Clear(object sender, RoutedEventArgs e)

@@ -77,10 +77,7 @@ namespace KWL_45_BEU
         private Int32 ReadError = 0;
         private System.Diagnostics.Stopwatch RX_Watch = new System.Diagnostics.Stopwatch();
         private System.Windows.Threading.DispatcherTimer RX_TimeOut;
-        /// <summary>
-        /// TimeSpan takes this value as milliseconds, so the interval is 500 ms.
-        /// </summary>
-        private int RX_TimeOut_us = 500;
+        private int RX_TimeOut_ms = 500;
 
         private Boolean PortPendingWrite = false;
         private Int32 PendingWriteNumber;
@@ -89,17 +86,14 @@ namespace KWL_45_BEU
         private Int32 WriteError = 0;
         private System.Diagnostics.Stopwatch TX_Watch = new System.Diagnostics.Stopwatch();
         private System.Windows.Threading.DispatcherTimer TX_TimeOut;
-        private int TX_TimeOut_us = 500;
+        private int TX_TimeOut_ms = 500;
 
         private Int32 IdCounter = 0;
         private Int32 MaxAttempsID = 3;
         private Int32 IdError = 0;
         private System.Diagnostics.Stopwatch ID_Watch = new System.Diagnostics.Stopwatch();
         private System.Windows.Threading.DispatcherTimer ID_TimeOut;
-        /// <summary>
-        /// Read as milliseconds by the TimeSpan constructor, so the interval is 150 ms.
-        /// </summary>
-        private int ID_TimeOut_us = 150;
+        private int ID_TimeOut_ms = 150;
 
         /// <summary>
         /// There is a single shared instance. Instance(hwnd, id) replaces it whenever a different
@@ -124,9 +118,9 @@ namespace KWL_45_BEU
 
             // The fifth TimeSpan argument is milliseconds: 500 ms for read and write, 150 ms for
             // the ID query.
-            RX_TimeOut.Interval = new TimeSpan(0, 0, 0, 0, RX_TimeOut_us);
-            TX_TimeOut.Interval = new TimeSpan(0, 0, 0, 0, TX_TimeOut_us);
-            ID_TimeOut.Interval = new TimeSpan(0, 0, 0, 0, ID_TimeOut_us);
+            RX_TimeOut.Interval = new TimeSpan(0, 0, 0, 0, RX_TimeOut_ms);
+            TX_TimeOut.Interval = new TimeSpan(0, 0, 0, 0, TX_TimeOut_ms);
+            ID_TimeOut.Interval = new TimeSpan(0, 0, 0, 0, ID_TimeOut_ms);
 
             // Each tick stops its own timer and hands off to the matching retry method. A reply
             // that arrives in time stops the timer first, so no retry runs.

@@ -1595,7 +1595,7 @@ namespace KWL_45_BEU
 
             // Only a confirmation releases the pending flag. Every other code leaves it set, and
             // CancelFlag makes the waiting loop abort.
-            if (Data[3] == 244)
+            if (Data[3] == VirtualCOM.StatusOK)
             {
                 HWND.DebugOutput("Betriebsstunden geloescht");
                 this.PortPendingRead = false;

@@ -29,7 +29,7 @@ namespace KWL_45_BEU
         /// <summary>
         /// Status byte of an answer that confirms the command.
         /// </summary>
-        private const byte StatusOK = 244;
+        internal const byte StatusOK = 244;
 
         private MainWindow HWND;
         private SerialPort Port = null;

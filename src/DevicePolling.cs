@@ -307,7 +307,7 @@ namespace KWL_45_BEU
             System.Console.WriteLine("Fehler beim Verbinden des COM Ports");
         }
 
-      #endregion parivate functions
+      #endregion private functions
 
       #region Event Handlers
 

@@ -90,7 +90,7 @@ namespace KWL_45_BEU
         internal ComboBox PAR_EXT_STUFE = new ComboBox();
         /// <summary>
         /// The _Factory text blocks for the combo entries are declared apart from their
-        /// ComboBoxItem. Nothing in this file puts them inside the items.
+        /// ComboBoxItem. InitializeComponent puts each into its item, after the level's text.
         /// </summary>
         internal ComboBoxItem PAR_EXT_STUFE_0 = new ComboBoxItem();
         internal TextBlock PAR_EXT_STUFE_0_Factory = new TextBlock();

@@ -13,7 +13,7 @@ namespace KWL_45_BEU
         /// This method sets which parameter fields can be edited. It reads ConfigLoaded,
         /// ConfigLoadedService, PARAM_ID and LED_45_Freigeschalten and only writes IsEnabled; no
         /// field values change. Call it again after any of those four change, because no other code
-        /// shown here updates the lock state. It is safe to call from any thread.
+        /// updates the lock state. It is safe to call from any thread.
         /// </summary>
         internal void Toggle_Edit_Enabled()
         {

@@ -172,8 +172,8 @@ namespace KWL_45_BEU
             LanguageSelector.SelectedIndex = -1;
             LanguageSelector.SelectionChanged += Sprache_SelectionChanged;
 
-            // 0xFF marks "no language stored". The preset at line 127 survives when the file is
-            // empty or too short to hold this byte.
+            // 0xFF marks "no language stored". The preset at the top of this method survives when
+            // the file is empty or too short to hold this byte.
             if (Settings[0] != 0xFF)
             {
                 // Takes the stored byte directly as the list index, so it depends on the order of

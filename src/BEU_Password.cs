@@ -181,7 +181,7 @@ namespace KWL_45_BEU
             }
         }
 
-        private void Bt_Entperren_Click(object sender, RoutedEventArgs e)
+        private void Bt_Entsperren_Click(object sender, RoutedEventArgs e)
         {
             VirtualCOM.Instance().BEU_Entsperren(T_Pin1.Password);
             HWND.DebugOutput("BEU-Entsperrung veranlassen");

@@ -151,8 +151,8 @@ namespace KWL_45_BEU{
             try{
                 this.language.Read_Language_File(LanguageSelector.SelectedIndex);
                 // The language index is stored only after the language file has loaded, so a
-                // failed load keeps the previous choice in Settings[0].
-                this.Settings[0] = (byte)LanguageSelector.SelectedIndex;
+                // failed load keeps the previous choice in Settings.
+                this.Settings[(int)SettingsIndex.Sprachindex] = (byte)LanguageSelector.SelectedIndex;
             }
             catch (Exception ex){
                 this.DebugOutput("Fehler beim Einlesen einer Sprachdatei");

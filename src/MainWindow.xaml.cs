@@ -123,7 +123,7 @@ namespace KWL_45_BEU
         private void MainWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // Collect stored program settings
-            Settings[0] = 0xFF; // Language
+            Settings[(int)SettingsIndex.Sprachindex] = 0xFF;
             // Shared per-machine data folder, so the stored language and limits apply to every
             // user of this computer.
             string _ApplicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Renneren Ventilatoren\EcoVent Verso\";
@@ -174,11 +174,11 @@ namespace KWL_45_BEU
 
             // 0xFF marks "no language stored". The preset at the top of this method survives when
             // the file is empty or too short to hold this byte.
-            if (Settings[0] != 0xFF)
+            if (Settings[(int)SettingsIndex.Sprachindex] != 0xFF)
             {
                 // Takes the stored byte directly as the list index, so it depends on the order of
                 // the LanguageSelector items.
-                LanguageSelector.SelectedIndex = Settings[0];
+                LanguageSelector.SelectedIndex = Settings[(int)SettingsIndex.Sprachindex];
             }
             else
             {
